@@ -1,0 +1,9 @@
+[System.Serializable]
+public partial class ActivateOnTrigger : UnityEngine.MonoBehaviour {
+	/// <summary>
+	/// Any collider entering the trigger activates the object, with no tag check.
+	/// </summary>
+	public virtual void OnTriggerEnter(UnityEngine.Collider other) {
+		@object.SetActive(true);
+	}
+}

@@ -1,0 +1,10 @@
+[System.Serializable]
+public partial class infodeath : UnityEngine.MonoBehaviour {
+	public virtual void OnTriggerEnter(UnityEngine.Collider @object) {
+		// Only colliders tagged "infomooniac" trigger the win object; others are ignored.
+		if (@object.CompareTag("infomooniac")) {
+			winner.SetActive(true);
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+}

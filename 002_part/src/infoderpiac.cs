@@ -1,0 +1,8 @@
+[System.Serializable]
+public partial class infoderpiac : UnityEngine.MonoBehaviour {
+	public virtual void Awake() {
+		// Runs once when this object wakes, swapping one object out for another.
+		UnityEngine.Object.Destroy(@object);
+		object2.SetActive(true);
+	}
+}

@@ -1,0 +1,7 @@
+[System.Serializable]
+public partial class mother : UnityEngine.MonoBehaviour {
+	public virtual void Awake() {
+		// Removes the referenced object as soon as this component wakes.
+		UnityEngine.Object.Destroy(@object);
+	}
+}
