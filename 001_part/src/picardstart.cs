@@ -17,7 +17,7 @@ public class picardstart : MonoBehaviour
     public GameObject pickhard;
     public GameObject picardspam;
     public GameObject picard5;
-    public GameObject picarddeath;
+    public GameObject picarddies;
     public GameObject phaser;
     public GameObject picardorb;
     public GameObject airlok;
@@ -35,7 +35,7 @@ public class picardstart : MonoBehaviour
         pickhard.SetActive(false);
         picardspam.SetActive(false);
         picard5.SetActive(false);
-        picarddeath.SetActive(false);
+        picarddies.SetActive(false);
         phaser.SetActive(false);
         picardorb.SetActive(false);
         airlok.SetActive(false);

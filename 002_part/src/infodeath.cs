@@ -1,5 +1,6 @@
 [System.Serializable]
 public partial class infodeath : UnityEngine.MonoBehaviour {
+	public UnityEngine.GameObject winner;
 	public virtual void OnTriggerEnter(UnityEngine.Collider @object) {
 		// Only colliders tagged "infomooniac" trigger the win object; others are ignored.
 		if (@object.CompareTag("infomooniac")) {

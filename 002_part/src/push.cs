@@ -1,5 +1,6 @@
 [System.Serializable]
 public partial class push : UnityEngine.MonoBehaviour {
+	public float pushPower;
 	public push () {
 		pushPower = 2f;
 	}

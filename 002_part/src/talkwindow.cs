@@ -1,5 +1,10 @@
 [System.Serializable]
 public partial class talkwindow : UnityEngine.MonoBehaviour {
+	public string speech;
+	public string level;
+	public bool continueConvo;
+	public bool doesLoadLevel;
+	public UnityEngine.GameObject nextObject;
 	public talkwindow () {
 		speech = "Default text";
 		level = "Default level";
