@@ -90,12 +90,13 @@ static class Program {
 					now[(o.name, c.GetType().Name)] = fact;
 			}
 		}
+		void Print((string obj, string fact) key, string value) => Console.WriteLine($"{key.obj}{(key.fact == "" ? "" : " " + key.fact)}: {value}");
 		foreach (var (key, value) in now)
 			if (!seen.TryGetValue(key, out var before) || before != value)
-				Console.WriteLine($"{key.obj}{(key.fact == "" ? "" : " " + key.fact)}: {value}");
+				Print(key, value);
 		foreach (var key in seen.Keys.Where(k => !now.ContainsKey(k)))
 			if (key.fact == "" || now.ContainsKey((key.obj, "")))
-				Console.WriteLine($"{key.obj}{(key.fact == "" ? "" : " " + key.fact)}: {(key.fact == "" ? "destroyed" : "removed")}");
+				Print(key, key.fact == "" ? "destroyed" : "removed");
 		seen = now;
 		if (Engine.scene != scene)
 			Console.WriteLine("scene loaded: " + (scene = Engine.scene));

@@ -266,7 +266,8 @@ public class JobTests {
 	public void PushGivesHorizontalVelocityAndCrashingRises() {
 		Play("push");
 		Hit(1, 0.5f, 3);
-		Assert.Equal((2f, 0f, 6f), (Scene.other.attachedRigidbody.velocity.x, Scene.other.attachedRigidbody.velocity.y, Scene.other.attachedRigidbody.velocity.z));
+		var velocity = Scene.other.attachedRigidbody.velocity;
+		Assert.Equal((2f, 0f, 6f), (velocity.x, velocity.y, velocity.z));
 
 		Play("crashing");
 		Frames(9);
