@@ -54,7 +54,7 @@ namespace UnityEngine {
 			time += seconds;
 			frame++;
 			var scripts = objects.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToArray();
-			foreach (var script in scripts.Where(s => !s.awake && s.gameObject.activeSelf && !s.destroyed)) {
+			foreach (var script in scripts.Where(s => !s.awake && s.gameObject.activeSelf)) {
 				script.awake = true;
 				Send(script, "Awake");
 			}
