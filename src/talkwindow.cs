@@ -10,13 +10,11 @@ public partial class talkwindow : UnityEngine.MonoBehaviour {
 		level = "Default level";
 	}
 	public virtual void OnGUI() {
-		// Always true, so each flag comparison acts as a plain true check.
-		var conversing = true;
 		UnityEngine.GUI.Box(new UnityEngine.Rect(200, 200, 600, 100), speech);
 		if(UnityEngine.GUI.Button(new UnityEngine.Rect(250, 250, 80, 20), "ok")) {
-			if(continueConvo == conversing)
+			if(continueConvo)
 				nextObject.SetActive(true);
-			if(doesLoadLevel == conversing)
+			if(doesLoadLevel)
 				UnityEngine.Application.LoadLevel(level);
 			// Destroys only this component, not its GameObject, so the box closes after one "ok".
 			UnityEngine.Object.Destroy(this);
